@@ -54,12 +54,6 @@ public class WebCamHandler : MonoBehaviour
         Application.RequestUserAuthorization(UserAuthorization.WebCam);
         if (Application.HasUserAuthorization(UserAuthorization.WebCam))
         {
-            if (disableOnStart == true)
-            {
-                // No texture is created here, so StartWebCam and StopWebCam have nothing to act
-                // on.
-                return;
-            }
             devices = WebCamTexture.devices;
             // Width, height and the 24 fps value are requests. The device may deliver other
             // values.
@@ -67,7 +61,9 @@ public class WebCamHandler : MonoBehaviour
             texture.mainTexture = wct;
             texture.material.mainTexture = wct;
 
-            wct.Play();
+            // With disableOnStart the first Play is left to StartWebCam.
+            if (disableOnStart == false)
+                wct.Play();
             resultString = "no problems";
         }
         else
