@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 
@@ -47,11 +48,10 @@ public class WebCamHandler : MonoBehaviour
         SwitchOffIfWP8();
     }
 
-    void Start()
+    IEnumerator Start()
     {
-        // The request is not awaited. The check below reads whatever authorization is held at this
-        // moment.
-        Application.RequestUserAuthorization(UserAuthorization.WebCam);
+        // Waits for the user's answer before the check below.
+        yield return Application.RequestUserAuthorization(UserAuthorization.WebCam);
         if (Application.HasUserAuthorization(UserAuthorization.WebCam))
         {
             devices = WebCamTexture.devices;

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine, not the engine itself: only the members that src/ and the example
 // call, so the scripts build and run on the .NET SDK.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -81,8 +82,13 @@ namespace UnityEngine
         static private void Call(Component component, string methodName, object value)
         {
             MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (method != null)
-                method.Invoke(component, method.GetParameters().Length == 0 ? null : new object[] { value });
+            object result = method != null ? method.Invoke(component, method.GetParameters().Length == 0 ? null : new object[] { value }) : null;
+            // A coroutine runs to its end; each request it waits on is answered meanwhile
+            if (result is IEnumerator routine)
+            {
+                while (routine.MoveNext())
+                    (routine.Current as AsyncOperation)?.answer();
+            }
         }
 
         static public implicit operator bool(GameObject obj)
@@ -121,19 +127,25 @@ namespace UnityEngine
         WebCam
     }
 
+    // A request the user answers later
+    public class AsyncOperation
+    {
+        internal Action answer;
+    }
+
     static public class Application
     {
-        static private bool authorized;                     // Granted once requested
+        static public bool authorized;                      // The user said yes; a test may take it back
 
         static public void OpenURL(string url)
         {
             Console.WriteLine("open " + url);
         }
 
-        // The user says yes
-        static public void RequestUserAuthorization(UserAuthorization mode)
+        // The user says yes when the answer comes
+        static public AsyncOperation RequestUserAuthorization(UserAuthorization mode)
         {
-            authorized = true;
+            return new AsyncOperation { answer = () => authorized = true };
         }
 
         static public bool HasUserAuthorization(UserAuthorization mode)

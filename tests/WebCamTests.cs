@@ -16,6 +16,7 @@ public class WebCamTests
     [Fact]
     public void StartPlaysTheFirstDeviceOnTheViewAndDisablingStopsIt()
     {
+        Application.authorized = false;                     // First launch: the user has not answered yet
         WebCamHandler handler = StartedWebCam(false);
         UITexture view = handler.GetComponent<UITexture>();
         WebCamTexture wct = Assert.IsType<WebCamTexture>(view.mainTexture);
