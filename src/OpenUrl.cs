@@ -20,7 +20,13 @@ public class OpenUrl : MonoBehaviour {
 
     private void OnClick()
     {
-        // Always opens andoidURL, whatever platform flags are set.
+        // Opens the address of the platform built for.
+#if UNITY_IPHONE
+        Application.OpenURL(iosURL);
+#elif UNITY_WP8
+        Application.OpenURL(wp8URL);
+#else
         Application.OpenURL(andoidURL);
+#endif
     }
 }
