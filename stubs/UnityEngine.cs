@@ -82,7 +82,9 @@ namespace UnityEngine
         static private void Call(Component component, string methodName, object value)
         {
             MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            object result = method != null ? method.Invoke(component, method.GetParameters().Length == 0 ? null : new object[] { value }) : null;
+            if (method == null)
+                return;
+            object result = method.Invoke(component, method.GetParameters().Length == 0 ? null : new object[] { value });
             // A coroutine runs to its end; each request it waits on is answered meanwhile
             if (result is IEnumerator routine)
             {
