@@ -18,7 +18,7 @@ public class UIScript : MonoBehaviour
     private bool itemPanelOpened;                                       // Anything is opened?
     private int currentOpenedPanelIndex = -1;                           // Current opened panel index
     static public UIScript Instance;                       // Singleton
-    private CostumesScript gs;
+    private CostumesScript costumesScript;
     private bool lastSaveButtonState;
 
 	// Use this for initialization
@@ -30,7 +30,7 @@ public class UIScript : MonoBehaviour
     void Start()
     {
         //cach some needed objects
-        gs = CostumesScript.Instance;
+        costumesScript = CostumesScript.Instance;
         // Applies the current capture state at launch. lastSaveButtonState starts false, so the
         // save button starts hidden.
         SwitchUIObjects();
@@ -46,7 +46,7 @@ public class UIScript : MonoBehaviour
     // Switch UI and game logic when different menu panels & materials setter button are pressed
     public void SwitchPanel01()
     {
-        gs.currentPanelType = ItemType.Eye;
+        costumesScript.currentPanelType = ItemType.Eye;
         // Each index must match the order of both itemsPanels and topButtonsSprites: 0 eye, 1 lip,
         // 2 hair, 3 beard.
         SwitchPanel(0);
@@ -54,19 +54,19 @@ public class UIScript : MonoBehaviour
 
     public void SwitchPanel02()
     {
-        gs.currentPanelType = ItemType.Lip;
+        costumesScript.currentPanelType = ItemType.Lip;
         SwitchPanel(1);
     }
 
     public void SwitchPanel03()
     {
-        gs.currentPanelType = ItemType.Hair;
+        costumesScript.currentPanelType = ItemType.Hair;
         SwitchPanel(2);
     }
 
     public void SwitchPanel04()
     {
-        gs.currentPanelType = ItemType.Beard;
+        costumesScript.currentPanelType = ItemType.Beard;
         SwitchPanel(3);
     }
 
@@ -116,7 +116,7 @@ public class UIScript : MonoBehaviour
     {
         // canCapture true means no photo is held. False means a photo was taken, so recapture and
         // save are offered.
-        if (gs.canCapture == true)
+        if (costumesScript.canCapture == true)
         {
             captureButton.GetComponent<UI2DSprite>().sprite2D = captureDefaultSprite;
             //also deactivate save button
@@ -160,7 +160,7 @@ public class UIScript : MonoBehaviour
     // Switch visibility of the UI objects if something is in capture screen mode
     public void SwitchUIObjects()
     {
-        if (gs.canCapture == false)
+        if (costumesScript.canCapture == false)
         {
             foreach (GameObject obj in swichableUIElements)
             {
